@@ -43,5 +43,5 @@ public static class Scene
     }
 
     static GameObject Player(string name, KeyCode up, KeyCode down, KeyCode left, KeyCode right) =>
-        new(name, new BoxCollider2D(), new Rigidbody2D(), new PlayerController { speed = 300, speed2 = 100, up = up, down = down, left = left, right = right }) { tag = "Player" };
+        new(name, new BoxCollider2D(), new Rigidbody2D(), new PlayerController { speed = 6, speed2 = 100, up = up, down = down, left = left, right = right }) { tag = "Player" };
 }

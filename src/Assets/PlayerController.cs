@@ -18,11 +18,11 @@ public class PlayerController : MonoBehaviour
     {
     if (Input.GetKey(up))
         {
-            rb.velocity = new Vector3(0f, speed * Time.deltaTime, 0f);
+            rb.velocity = new Vector3(0f, speed, 0f);
         }
         else if (Input.GetKey(down))
         {
-            rb.velocity = new Vector3(0f, -1.0f * speed * Time.deltaTime, 0f);
+            rb.velocity = new Vector3(0f, -1.0f * speed, 0f);
         }
         else
         {
