@@ -24,9 +24,9 @@ public class BallControl : MonoBehaviour
 
     }
 
-    void OnCollisionEnter2D(Collision2D Player)
+    void OnCollisionEnter2D(Collision2D collision)
     {
-            if (Player.collider.tag == "Player") {
+            if (collision.collider.tag == "Player") {
                 audio.pitch = Random.Range(0.8f, 1.2f);
                 audio.PlayOneShot(sound1, 1f);
             }
